@@ -45,6 +45,7 @@ namespace ArcMap
             view.MouseWheel += (sender, e) => { Map.Zoom(e.Delta > 0 ? 2 : 0.5, e.X, e.Y); Redraw(); };
             view.MouseEnter += (sender, e) => view.Focus();
             view.Resize += (sender, e) => { if (view.Width > 0 && view.Height > 0) { Map.Resize(view.Width, view.Height); Redraw(); } };
+            Shown += (sender, e) => { Map.Resize(view.Width, view.Height); Redraw(); };
             layerList.DoubleClick += (sender, e) => { if (layerList.SelectedIndex >= 0) ShowProperties(Map.get_Layer(layerList.SelectedIndex)); };
             foreach (Assembly plugIn in plugIns)
                 Register(plugIn);
@@ -52,7 +53,11 @@ namespace ArcMap
                 MainMenuStrip.Items.Add(BuildMenu(menu));
             var commandsMenu = new ToolStripMenuItem("Commands");
             foreach (var command in commands)
-                commandsMenu.DropDownItems.Add(CommandItem(command.Key));
+            {
+                ToolStripMenuItem item = CommandItem(command.Key);
+                item.Text += "    " + command.Key;
+                commandsMenu.DropDownItems.Add(item);
+            }
             MainMenuStrip.Items.Add(commandsMenu);
         }
 
