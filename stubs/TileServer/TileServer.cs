@@ -37,7 +37,7 @@ static class TileServer
             Uri url;
             byte[] body = request.Length > 1 && Uri.TryCreate(request[1], UriKind.Absolute, out url) ? Draw(url) : new byte[0];
             string head = (body.Length > 0 ? "HTTP/1.1 200 OK" : "HTTP/1.1 400 Bad Request")
-                + "\r\nContent-Type: image/png\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
+                + "\r\nContent-Type: image/png\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n";
             byte[] headBytes = Encoding.ASCII.GetBytes(head);
             stream.Write(headBytes, 0, headBytes.Length);
             stream.Write(body, 0, body.Length);

@@ -13,8 +13,14 @@ using Xunit;
 /// <summary>The plug-in in the ArcMap stand-in, with the tile server stand-in as every request's proxy.</summary>
 static class Host
 {
-    static Host()
+    private static bool serving;
+
+    /// <summary>Starts the tile server stand-in and makes it every web request's proxy.</summary>
+    public static void ServeTiles()
     {
+        if (serving)
+            return;
+        serving = true;
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         string port = ((IPEndPoint)probe.LocalEndpoint).Port.ToString();
@@ -26,6 +32,7 @@ static class Host
 
     public static MainForm Start()
     {
+        ServeTiles();
         return new MainForm(typeof(BruTileLayer).Assembly);
     }
 

@@ -36,6 +36,7 @@ public class TileConfigTests
     [Fact]
     public void EveryLayerTypeGivesItsProvidersTilesThroughTheTileServer()
     {
+        Host.ServeTiles();
         foreach (EnumBruTileLayer type in Enum.GetValues(typeof(EnumBruTileLayer)))
         {
             ITileSource source = ConfigHelper.GetConfig(type).CreateTileSource();
@@ -94,6 +95,7 @@ public class TileConfigTests
   </TileSets>
 </TileMap>");
         string url = new Uri(tileMap).ToString();
+        Host.ServeTiles();
         ITileSource source = ConfigHelper.GetTmsConfig(url, false).CreateTileSource();
         Assert.Equal("http://tms.example/roads/1/0/1.png", NorthWestTile(source).ToString());
         Assert.Equal(url + "/1/0/1.png", NorthWestTile(ConfigHelper.GetConfig(EnumBruTileLayer.TMS, url, true).CreateTileSource()).ToString());
