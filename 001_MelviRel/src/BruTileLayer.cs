@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net;
@@ -22,7 +23,7 @@ namespace MelviRel
         private readonly IApplication application;
         private readonly IEnvelope envelope;
         private readonly ITileSource tileSource;
-        private readonly System.Collections.Generic.List<object> extensions = new System.Collections.Generic.List<object>();
+        private readonly List<object> extensions = new List<object>();
 
         public BruTileLayer(IApplication application, EnumBruTileLayer enumBruTileLayer, IEnvelope envelope)
             : this(application, enumBruTileLayer, envelope, ConfigHelper.GetConfig(enumBruTileLayer).CreateTileSource())

@@ -70,7 +70,8 @@ namespace MelviRel
 
         /// <summary>
         /// Reads the levels and the header length, and gives the tiles' range at that level within
-        /// the extent: first column, first row, last column, last row.
+        /// the extent: first column, first row, last column, last row. The extent is in srid
+        /// 900913; the layer reads the tiles through idx.
         /// </summary>
         public List<int> getDatInfo(Stream dat, ref int level, ref int drawingLevel, Extent ex, FileStream idx, int srid, ref int offset)
         {

@@ -9,7 +9,7 @@ namespace ESRI.ArcGIS.Framework
         IDocument Document { get; }
     }
 
-    public interface AppRef : IApplication { }
+    public interface AppRef { }
 }
 
 namespace ESRI.ArcGIS.ArcMapUI
