@@ -71,7 +71,7 @@ public class LayerAdapterTests
     }
 
     [Fact]
-    public void DatFileOfAnotherDownloaderOrAnInvalidLevelGivesItsMessageAndNoLayer()
+    public void DatFileOfAnotherDownloaderAnInvalidLevelOrNoHeaderGivesNoLayer()
     {
         using (var host = Host.Start())
         {
@@ -80,6 +80,9 @@ public class LayerAdapterTests
             Assert.Null(layer);
             Assert.Equal(new[] { "该DAT文件的图片级别是无效的！" }, Host.Answering(() => layer = LayerAdapter.GetAOLayer(WriteDat(level: 23), host.Map)));
             Assert.Null(layer);
+            string notDat = WriteDat();
+            File.WriteAllText(notDat, "not tiles");
+            Assert.Null(LayerAdapter.GetAOLayer(notDat, host.Map));
         }
     }
 
