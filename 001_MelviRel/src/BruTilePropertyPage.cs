@@ -8,7 +8,6 @@ namespace MelviRel
     {
         public BruTilePropertyPage(BruTileLayer layer)
         {
-            Text = "切片图层";
             var aoTileLayer = layer as AoTileLayer;
             string source = aoTileLayer != null && aoTileLayer.DatPath != null ? aoTileLayer.DatPath : layer.TileSource.GetType().Name;
             var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true };

@@ -179,10 +179,7 @@ namespace BruTile.Web
         /// <summary>Fetches the bytes at the URI (the system's proxy settings apply).</summary>
         public static byte[] FetchImage(Uri uri)
         {
-            var request = WebRequest.Create(uri);
-            if (request is HttpWebRequest)
-                ((HttpWebRequest)request).UserAgent = "BruTile";
-            using (var response = request.GetResponse())
+            using (var response = WebRequest.Create(uri).GetResponse())
             using (var stream = response.GetResponseStream())
             using (var bytes = new MemoryStream())
             {
