@@ -1,6 +1,7 @@
 // Stand-in for the online tile servers (no network here): an HTTP proxy on 127.0.0.1 that answers
 // every request with a 256x256 PNG drawn from its URL: a colour of the host, a frame, and the
-// text of the host and of the path and query. Usage: TileServer.exe PORT
+// text of the host and of the path and query. A plain request (a path, not a URL) is answered for
+// its Host header, so on port 8080 it stands in for the GeoServer on localhost. Usage: TileServer.exe PORT
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -31,11 +32,15 @@ static class TileServer
         {
             var reader = new StreamReader(stream, Encoding.ASCII);
             string[] request = (reader.ReadLine() ?? "").Split(' ');
-            while (!string.IsNullOrEmpty(reader.ReadLine()))
+            string line, host = "";
+            while (!string.IsNullOrEmpty(line = reader.ReadLine()))
             {
+                if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
+                    host = line.Substring(5).Trim();
             }
+            string target = request.Length > 1 && request[1].StartsWith("/") ? "http://" + host + request[1] : request.Length > 1 ? request[1] : "";
             Uri url;
-            byte[] body = request.Length > 1 && Uri.TryCreate(request[1], UriKind.Absolute, out url) ? Draw(url) : new byte[0];
+            byte[] body = Uri.TryCreate(target, UriKind.Absolute, out url) ? Draw(url) : new byte[0];
             string head = (body.Length > 0 ? "HTTP/1.1 200 OK" : "HTTP/1.1 400 Bad Request")
                 + "\r\nContent-Type: image/png\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n";
             byte[] headBytes = Encoding.ASCII.GetBytes(head);

@@ -15,7 +15,8 @@ static class Host
 {
     private static bool serving;
 
-    /// <summary>Starts the tile server stand-in and makes it every web request's proxy.</summary>
+    /// <summary>Starts the tile server stand-in, makes it every web request's proxy, and lets it stand in on
+    /// port 8080 for the GeoServer on localhost (requests to localhost pass no proxy).</summary>
     public static void ServeTiles()
     {
         if (serving)
@@ -25,7 +26,8 @@ static class Host
         probe.Start();
         string port = ((IPEndPoint)probe.LocalEndpoint).Port.ToString();
         probe.Stop();
-        new Thread(() => System.Reflection.Assembly.Load("TileServer").EntryPoint.Invoke(null, new object[] { new[] { port } })) { IsBackground = true }.Start();
+        foreach (string serverPort in new[] { port, "8080" })
+            new Thread(() => System.Reflection.Assembly.Load("TileServer").EntryPoint.Invoke(null, new object[] { new[] { serverPort } })) { IsBackground = true }.Start();
         Thread.Sleep(500);
         WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
     }

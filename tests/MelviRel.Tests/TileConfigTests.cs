@@ -42,8 +42,6 @@ public class TileConfigTests
             ITileSource source = ConfigHelper.GetConfig(type).CreateTileSource();
             Uri uri = NorthWestTile(source);
             Assert.True(uri.Host.EndsWith(Provider(type)), type + " gives " + uri);
-            if (type == EnumBruTileLayer.TMS)
-                continue;
             TileInfo tile = source.Schema.GetTilesInView(new Extent(-19e6, 18e6, -18e6, 19e6), 1).Single();
             using (var image = Image.FromStream(new MemoryStream(source.Provider.GetTile(tile))))
                 Assert.Equal(256, image.Width);
