@@ -38,7 +38,9 @@ static class TileServer
                 if (line.StartsWith("Host:", StringComparison.OrdinalIgnoreCase))
                     host = line.Substring(5).Trim();
             }
-            string target = request.Length > 1 && request[1].StartsWith("/") ? "http://" + host + request[1] : request.Length > 1 ? request[1] : "";
+            string target = request.Length > 1 ? request[1] : "";
+            if (target.StartsWith("/"))
+                target = "http://" + host + target;
             Uri url;
             byte[] body = Uri.TryCreate(target, UriKind.Absolute, out url) ? Draw(url) : new byte[0];
             string head = (body.Length > 0 ? "HTTP/1.1 200 OK" : "HTTP/1.1 400 Bad Request")
