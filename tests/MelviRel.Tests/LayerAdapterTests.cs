@@ -13,9 +13,9 @@ public class LayerAdapterTests
     /// Writes "tiles\a.dat" and its .idx in DatCore's layout: the 2 by 2 red tiles at level 3
     /// around the origin. The backslash is part of the file name here, as on the user's drive.
     /// </summary>
-    private static string WriteDat(string downloader = DatCore.Downloader, int level = 3, int headerLength = 84)
+    private static string WriteDat(string downloader = DatCore.Downloader, int level = 3, int headerLength = 84, string fileName = "tiles\\a.dat")
     {
-        string path = Path.Combine(Host.TempFolder(), "tiles\\a.dat");
+        string path = Path.Combine(Host.TempFolder(), fileName);
         byte[] tile;
         using (var image = new Bitmap(256, 256))
         using (var png = new MemoryStream())
@@ -67,6 +67,9 @@ public class LayerAdapterTests
             // A header of 201 bytes or more: the extent grows by the levels from the file's to the view's.
             var rescaled = (AoTileLayer)LayerAdapter.GetAOLayer(WriteDat(headerLength: 256), host.Map);
             Assert.Equal(2e6 * 16, rescaled.MaxExtent.Width, 3);
+
+            // Dots before the extension, in the folder or the file name, stay part of the index path and the name.
+            Assert.Equal("a.2024", LayerAdapter.GetAOLayer(WriteDat(fileName: "tiles.v2\\a.2024.dat"), host.Map).Name);
         }
     }
 
@@ -83,6 +86,17 @@ public class LayerAdapterTests
             string notDat = WriteDat();
             File.WriteAllText(notDat, "not tiles");
             Assert.Null(LayerAdapter.GetAOLayer(notDat, host.Map));
+            string noIdx = WriteDat();
+            File.Delete(noIdx.Replace(".dat", ".idx"));
+            Assert.Equal(new[] { "没有找到与该文件相对应的idx文件！" }, Host.Answering(() => layer = LayerAdapter.GetAOLayer(noIdx, host.Map)));
+            Assert.Null(layer);
+
+            // A rejected file is closed again: it can be opened for writing, which an open reader forbids.
+            string rejected = WriteDat(level: 23);
+            Host.Answering(() => LayerAdapter.GetAOLayer(rejected, host.Map));
+            File.Open(rejected, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            File.Open(rejected.Replace(".dat", ".idx"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            File.Open(noIdx, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
     }
 
@@ -97,6 +111,10 @@ public class LayerAdapterTests
             host.Map.AddLayer(layer);
             Assert.Equal(new[] { "此图层已加载。" }, Host.Answering(() => layer = LayerAdapter.GetAOLayer(EnumBruTileLayer.GoogleMapCN, host.Map)));
             Assert.Null(layer);
+
+            // Another type is a layer of its own, named after its type.
+            Assert.Empty(Host.Answering(() => layer = LayerAdapter.GetAOLayer(EnumBruTileLayer.GoogleTerrain, host.Map)));
+            Assert.Equal("GoogleTerrain", layer.Name);
         }
     }
 }

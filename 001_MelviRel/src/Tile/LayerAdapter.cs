@@ -33,15 +33,16 @@ namespace MelviRel.Tile
 
             AoTileLayer ztile = null;
 
-            // Every type except GoogleSatelliteCN takes this branch and is checked and named
-            // "谷歌电子地图[中文]", so a second such type reports as already loaded.
+            // Every type except GoogleSatelliteCN takes this branch; GoogleMapCN is named
+            // "谷歌电子地图[中文]", every other type after itself, and each is checked by its name.
             if (tileType != EnumBruTileLayer.GoogleSatelliteCN)
             {
                 try
                 {
                     IMap map = view.FocusMap;
                     DatCore datCore = new DatCore();
-                    bool bIsLoad = datCore.IsLoad(map, "谷歌电子地图[中文]");
+                    String name = tileType == EnumBruTileLayer.GoogleMapCN ? "谷歌电子地图[中文]" : tileType.ToString();
+                    bool bIsLoad = datCore.IsLoad(map, name);
                     if (bIsLoad)
                     {
                         MessageBox.Show("此图层已加载。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -56,7 +57,7 @@ namespace MelviRel.Tile
 
                     ztile = new AoTileLayer(view, tileType, env);
 
-                    ztile.Name = "谷歌电子地图[中文]";
+                    ztile.Name = name;
                     ztile.Visible = true;
                     
                     
@@ -118,18 +119,18 @@ namespace MelviRel.Tile
             Stream dat = null;
             FileStream idx = null;
             int offset = 0;
-            // _p[0] is the text before the first dot. For example, "C:\tiles\a.dat" gives the
+            // _p[0] is the path without its extension. For example, "C:\tiles\a.dat" gives the
             // index path "C:\tiles\a.idx".
-            String[] _p = _path.Split(new char[] { '.' });
+            String[] _p = { Path.ChangeExtension(_path, null) };
             // _path needs a backslash; with none, m is -1 and Substring throws.
             int m = _path.LastIndexOf("\\");
             String _f = _path.Substring(0, m);
-            // Both files are opened before any validation, so a missing .idx throws here. The open
-            // streams are handed to the layer and are not closed in this method.
+            // Both files are opened before any validation; a missing .idx leaves idx null. The open
+            // streams are handed to the layer, and closed here when no layer is made.
             dat = File.OpenRead(_path);
-            idx = File.OpenRead(_p[0] + ".idx");
             String idxPath = _p[0] + ".idx";
-            if (datCore.isOk(dat))
+            idx = File.Exists(idxPath) ? File.OpenRead(idxPath) : null;
+            if (idx != null && datCore.isOk(dat))
             {
                 // level and drawingLevel start outside 1..22, so anything getDatInfo leaves unset
                 // fails the level check below.
@@ -232,6 +233,12 @@ namespace MelviRel.Tile
                     System.Windows.Forms.MessageBox.Show("没有找到与该文件相对应的idx文件！");
                 else
                     System.Console.WriteLine("未知的错误！");
+            }
+            if (ztile == null)
+            {
+                dat.Close();
+                if (idx != null)
+                    idx.Close();
             }
                 return ztile;
         }

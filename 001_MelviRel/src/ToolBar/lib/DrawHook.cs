@@ -105,6 +105,7 @@ namespace MelviRel.ToolBar.lib
                 Graphics graphics = Graphics.FromHdc(new IntPtr(display.hDC));
                 graphics.DrawImage(bitmap, 0, 0);
                 graphics.Dispose();
+                bitmap.Dispose();
             }
             
         }
