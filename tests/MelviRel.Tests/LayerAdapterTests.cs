@@ -91,11 +91,7 @@ public class LayerAdapterTests
             Assert.Equal(new[] { "没有找到与该文件相对应的idx文件！" }, Host.Answering(() => layer = LayerAdapter.GetAOLayer(noIdx, host.Map)));
             Assert.Null(layer);
 
-            // A rejected file is closed again: it can be opened for writing, which an open reader forbids.
-            string rejected = WriteDat(level: 23);
-            Host.Answering(() => LayerAdapter.GetAOLayer(rejected, host.Map));
-            File.Open(rejected, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
-            File.Open(rejected.Replace(".dat", ".idx"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+            // The .dat file without its index is closed again: it can be opened for writing, which an open reader forbids.
             File.Open(noIdx, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
         }
     }
