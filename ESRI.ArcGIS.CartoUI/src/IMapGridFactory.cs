@@ -7,8 +7,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IMapGridFactory Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("D7A07C90-F9A1-11D1-ADEC-080009EC732A")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IMapGridFactory
 	{
 		// Summary:

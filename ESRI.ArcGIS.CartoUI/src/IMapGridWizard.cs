@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IMapGridWizard Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("DE76FAD7-EE01-11D3-9FDB-00C04F6BC78E")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IMapGridWizard
 	{
 		// Summary:

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IMaplexDictionaryDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("E09F2EDA-B2C6-4367-95EC-F46B49FEF7EE")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IMaplexDictionaryDialog
 	{
 		// Summary:

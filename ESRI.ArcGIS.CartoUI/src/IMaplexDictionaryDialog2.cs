@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IMaplexDictionaryDialog2 Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("FE327AEA-66EA-87CB-BDD1-85D3F1AB2010")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IMaplexDictionaryDialog2
 	{
 		// Summary:

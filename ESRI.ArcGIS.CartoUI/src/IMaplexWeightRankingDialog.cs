@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IMaplexWeightRankingDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("F1D4F6EE-2AD0-42FE-BA7C-D4D4906962AF")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IMaplexWeightRankingDialog
 	{
 		// Summary:

@@ -7,8 +7,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     INetworkLayerUINames Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("C675E8FD-1F2E-41F3-A35E-8D6A08653037")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)16)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
 	public interface INetworkLayerUINames
 	{
 		

@@ -7,8 +7,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     INetworkRendererPropertyPage Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("B5857613-2B30-4070-86D3-6785AF49A04C")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface INetworkRendererPropertyPage
 	{
 		

@@ -7,8 +7,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     INewGeoTransformationDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("3A964D76-2AB1-11D4-A632-0008C711C8C1")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface INewGeoTransformationDialog
 	{
 		// Summary:

@@ -7,8 +7,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     INewGeoTransformationDialog2 Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("B0BD3480-60A4-425A-A264-557BAD0CCD34")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface INewGeoTransformationDialog2
 	{
 		

@@ -7,7 +7,7 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IProtectNameCartoUI Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("AD403ACA-007E-4B02-BC21-933F083EBFF3")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
 	public interface IProtectNameCartoUI
 	{
 		//

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IQueryWizard Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("3686D1FB-FE89-11D3-9FE6-00C04F6BC78E")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IQueryWizard
 	{
 		// Summary:

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IRendererPropertyPage Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("44BD4D21-5F47-11D0-92DA-00805F7C28B0")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IRendererPropertyPage
 	{
 		// Summary:

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     IRendererUIDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("463DDE6F-A9ED-11D2-AAE6-000000000000")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IRendererUIDialog
 	{
 		// Summary:

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	/// </summary>
 	[global::System.Runtime.InteropServices.GuidAttribute("98DD7039-FEB4-11D3-9F7C-00C04F6BC709")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface IRendererUIDialog2
 	{
 		/// <summary>

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     ISQLQueryDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("6C609945-CAC4-454C-87B1-9A27A40AEDD0")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface ISQLQueryDialog
 	{
 		// Summary:

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     ISQLQueryDialog2 Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("D21925A7-1B01-4143-85CE-4700D643F6FA")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface ISQLQueryDialog2
 	{
 		//

@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     ISymbolLevelDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("51CF4CF0-C37F-11D2-9F22-00C04F6BC709")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface ISymbolLevelDialog
 	{
 		// Summary:

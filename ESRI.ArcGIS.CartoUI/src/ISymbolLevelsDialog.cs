@@ -8,8 +8,8 @@ namespace ESRI.ArcGIS.CartoUI
 	//     ISymbolLevelsDialog Interface
 	[global::System.Runtime.InteropServices.GuidAttribute("0F7205E2-7F9E-402E-9E2E-E8265D83FBF5")]
 	[global::System.Runtime.InteropServices.ComImportAttribute()]
-	[global::System.Runtime.InteropServices.InterfaceTypeAttribute((short)1)]
-	[global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)256)]
+	[global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+	[global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FOleAutomation)]
 	public interface ISymbolLevelsDialog
 	{
 		// Summary:

@@ -18,7 +18,7 @@ namespace ESRI.ArcGIS.Geoprocessing {
     /// <summary>
     /// Supports creating a GPRasterGDBEnvCompressionClass object.
     /// </summary>
-    [ClassInterface((short) 0), Guid("21AFA897-84AE-411F-9BF9-140448E3B070"), TypeLibType((short) 2), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("21AFA897-84AE-411F-9BF9-140448E3B070"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class GPRasterGDBEnvCompressionClass : GPRasterGDBEnvCompression, IGPRasterGDBEnvCompression, IGPValue, IClone, IXMLSerialize, IPersistStream {
         /// <summary>
         /// Returns the data-type object that pairs with this value. That object creates and
@@ -86,7 +86,7 @@ namespace ESRI.ArcGIS.Geoprocessing {
     /// <summary>
     /// Supports creating a GPRasterGDBEnvCompressionTypeClass object.
     /// </summary>
-    [ClassInterface((short) 0), TypeLibType((short) 2), ComImport, Guid("3A6E3231-E3E8-4827-B8BD-49E17B43D1A9")]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, Guid("3A6E3231-E3E8-4827-B8BD-49E17B43D1A9")]
     public class GPRasterGDBEnvCompressionTypeClass : GPRasterGDBEnvCompressionType, IGPRasterGDBEnvCompressionType, IGPDataType, IClone {
         /// <summary>
         /// Name is the identifier of the data type, while DisplayName is the label shown to users.
@@ -142,7 +142,7 @@ namespace ESRI.ArcGIS.Geoprocessing {
     /// <summary>
     /// Supports creating a GPRasterGDBEnvPyramidClass object.
     /// </summary>
-    [Guid("23FB67CA-72AD-4A7B-B4AC-3705C1C5D6CF"), ComImport, ClassInterface((short) 0), TypeLibType((short) 2)]
+    [Guid("23FB67CA-72AD-4A7B-B4AC-3705C1C5D6CF"), ComImport, ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class GPRasterGDBEnvPyramidClass : GPRasterGDBEnvPyramid, IGPRasterGDBEnvPyramid, IGPRasterGDBEnvPyramid2, IGPValue, IClone, IXMLSerialize, IPersistStream {
         /// <summary>
         /// This member is implemented only explicitly, so callers must cast to
@@ -210,7 +210,7 @@ namespace ESRI.ArcGIS.Geoprocessing {
     /// <summary>
     /// Supports creating a GPRasterGDBEnvPyramidTypeClass object.
     /// </summary>
-    [ClassInterface((short) 0), Guid("59BA607A-071B-44F3-806E-CD4751C49EB9"), TypeLibType((short) 2), ComImport]
+    [ClassInterface(ClassInterfaceType.None), Guid("59BA607A-071B-44F3-806E-CD4751C49EB9"), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public class GPRasterGDBEnvPyramidTypeClass : GPRasterGDBEnvPyramidType, IGPRasterGDBEnvPyramidType, IGPDataType, IClone {
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -262,7 +262,7 @@ namespace ESRI.ArcGIS.Geoprocessing {
     /// <summary>
     /// Supports creating a GPRasterGDBEnvStatisticsClass object.
     /// </summary>
-    [Guid("94F81626-002E-4C51-8829-A04C6CB5E8EA"), ComImport, TypeLibType((short) 2), ClassInterface((short) 0)]
+    [Guid("94F81626-002E-4C51-8829-A04C6CB5E8EA"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class GPRasterGDBEnvStatisticsClass : GPRasterGDBEnvStatistics, IGPRasterGDBEnvStatistics, IGPValue, IClone, IXMLSerialize, IPersistStream {
         [MethodImpl(MethodImplOptions.InternalCall), SpecialName]
         [return: MarshalAs(UnmanagedType.Interface)]

@@ -11,7 +11,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster compression environment. Interface IGPRasterGDBEnvCompression is to set/get information about 
     /// raster compression when creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("21AFA897-84AE-411F-9BF9-140448E3B070"), ComImport, CoClass(typeof(GPRasterGDBEnvCompressionClass)), TypeLibType((short) 2)]
+    [Guid("21AFA897-84AE-411F-9BF9-140448E3B070"), ComImport, CoClass(typeof(GPRasterGDBEnvCompressionClass)), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public interface GPRasterGDBEnvCompression : IGPRasterGDBEnvCompression
     {
     }
@@ -20,7 +20,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster compression environment. Interface IGPRasterGDBEnvCompression is to set/get information about 
     /// raster compression when creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("0C78A909-6EA3-42D3-826C-5BC2E053269F"), TypeLibType((short) 0x1040)]
+    [Guid("0C78A909-6EA3-42D3-826C-5BC2E053269F"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface _GPRasterGDBEnvCompression
     {
     }
@@ -29,7 +29,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster compression environment. Interface IGPRasterGDBEnvCompressionType is to set/get information 
     /// about raster compression when creating a raster dataset in a geodatabase.
     /// </summary>
-    [TypeLibType((short) 2), ComImport, CoClass(typeof(GPRasterGDBEnvCompressionTypeClass)), Guid("3A6E3231-E3E8-4827-B8BD-49E17B43D1A9")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, CoClass(typeof(GPRasterGDBEnvCompressionTypeClass)), Guid("3A6E3231-E3E8-4827-B8BD-49E17B43D1A9")]
     public interface GPRasterGDBEnvCompressionType : IGPRasterGDBEnvCompressionType
     {
     }
@@ -38,7 +38,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster compression environment. Interface IGPRasterGDBEnvCompressionType is to set/get information 
     /// about raster compression when creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("17E1D6A3-7C40-4A2D-8115-040B7A146F06"), TypeLibType((short) 0x1040)]
+    [Guid("17E1D6A3-7C40-4A2D-8115-040B7A146F06"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface _GPRasterGDBEnvCompressionType
     {
     }
@@ -47,7 +47,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster compression environment. Interface IGPRasterGDBEnvCompressionType is to set/get information 
     /// about raster compression when creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("5BF99C16-84D3-442C-8052-B0E61B97A177"), TypeLibType((short) 0x10c0), DefaultMember("Value")]
+    [Guid("5BF99C16-84D3-442C-8052-B0E61B97A177"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), DefaultMember("Value")]
     public interface IGPRasterGDBEnvCompressionType : IGPDataType
     {
         /// <summary>
@@ -76,7 +76,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster pyramids environment. Interface IGPRasterGDBEnvPyramid is to set/get information about raster 
     /// pyramids creation or compression during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("23FB67CA-72AD-4A7B-B4AC-3705C1C5D6CF"), CoClass(typeof(GPRasterGDBEnvPyramidClass)), TypeLibType((short) 2), ComImport]
+    [Guid("23FB67CA-72AD-4A7B-B4AC-3705C1C5D6CF"), CoClass(typeof(GPRasterGDBEnvPyramidClass)), TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport]
     public interface GPRasterGDBEnvPyramid : IGPRasterGDBEnvPyramid
     {
     }
@@ -85,7 +85,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster pyramids environment. Interface IGPRasterGDBEnvPyramid is to set/get information about raster 
     /// pyramids creation or compression during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("F6F5D97A-AACA-4F56-8A67-CAD726368094"), TypeLibType((short) 0x1040)]
+    [Guid("F6F5D97A-AACA-4F56-8A67-CAD726368094"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface _GPRasterGDBEnvPyramid
     {
     }
@@ -94,7 +94,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster pyramids environment. Interface IGPRasterGDBEnvPyramidType is to set/get information about raster 
     /// pyramids creation or compression during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [TypeLibType((short) 2), ComImport, CoClass(typeof(GPRasterGDBEnvPyramidTypeClass)), Guid("59BA607A-071B-44F3-806E-CD4751C49EB9")]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate), ComImport, CoClass(typeof(GPRasterGDBEnvPyramidTypeClass)), Guid("59BA607A-071B-44F3-806E-CD4751C49EB9")]
     public interface GPRasterGDBEnvPyramidType : IGPRasterGDBEnvPyramidType
     {
     }
@@ -103,7 +103,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster pyramids environment. Interface IGPRasterGDBEnvPyramidType is to set/get information about raster 
     /// pyramids creation or compression during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("52E03177-6DB5-4028-AF72-4BD9E7CD97D9"), TypeLibType((short) 0x1040)]
+    [Guid("52E03177-6DB5-4028-AF72-4BD9E7CD97D9"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface _GPRasterGDBEnvPyramidType
     {
     }
@@ -112,7 +112,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster pyramids environment. Interface IGPRasterGDBEnvPyramidType is to set/get information about raster 
     /// pyramids creation or compression during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [TypeLibType((short) 0x10c0), Guid("A4535CE3-383F-431D-BAFF-A870BB98A604"), DefaultMember("Value")]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDual), Guid("A4535CE3-383F-431D-BAFF-A870BB98A604"), DefaultMember("Value")]
     public interface IGPRasterGDBEnvPyramidType : IGPDataType
     {
         /// <summary>
@@ -138,7 +138,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster statistics environment. Interface IGPRasterGDBEnvStatistics is to set/get information about raster statistics 
     /// creation during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("94F81626-002E-4C51-8829-A04C6CB5E8EA"), ComImport, TypeLibType((short) 2), CoClass(typeof(GPRasterGDBEnvStatisticsClass))]
+    [Guid("94F81626-002E-4C51-8829-A04C6CB5E8EA"), ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), CoClass(typeof(GPRasterGDBEnvStatisticsClass))]
     public interface GPRasterGDBEnvStatistics : IGPRasterGDBEnvStatistics
     {
     }
@@ -147,7 +147,7 @@ namespace ESRI.ArcGIS.Geoprocessing
     /// Raster statistics environment. Interface IGPRasterGDBEnvStatistics is to set/get information about raster statistics 
     /// creation during the process of creating a raster dataset in a geodatabase.
     /// </summary>
-    [Guid("BDAF3845-D864-4220-8001-413C763BA7F6"), TypeLibType((short) 0x1040)]
+    [Guid("BDAF3845-D864-4220-8001-413C763BA7F6"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
     public interface _GPRasterGDBEnvStatistics
     {
     }
