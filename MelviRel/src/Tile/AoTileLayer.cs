@@ -14,10 +14,10 @@ namespace MelviRel.Tile
         {
         }
 
-        /// <param name="o">The tiles' range at the level: first column, first row, last column, last row.</param>
+        /// <param name="tileRange">The tiles' range at the level: first column, first row, last column, last row.</param>
         /// <param name="offset">Where the tile images begin in the .dat.</param>
-        public AoTileLayer(IActiveView view, EnumBruTileLayer type, Stream dat, Stream idx, IEnvelope env, List<int> o, int level, string path, string idxPath, int offset)
-            : base(null, type, env, new DatTileSource(dat, idx, o, level, offset))
+        public AoTileLayer(IActiveView view, EnumBruTileLayer type, Stream dat, Stream idx, IEnvelope env, List<int> tileRange, int level, string path, string idxPath, int offset)
+            : base(null, type, env, new DatTileSource(dat, idx, tileRange, level, offset))
         {
             DatPath = path;
             IdxPath = idxPath;

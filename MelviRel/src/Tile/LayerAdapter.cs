@@ -119,16 +119,16 @@ namespace MelviRel.Tile
             Stream dat = null;
             FileStream idx = null;
             int offset = 0;
-            // _p[0] is the path without its extension. For example, "C:\tiles\a.dat" gives the
-            // index path "C:\tiles\a.idx".
-            String[] _p = { Path.ChangeExtension(_path, null) };
-            // _path needs a backslash; with none, m is -1 and Substring throws.
-            int m = _path.LastIndexOf("\\");
-            String _f = _path.Substring(0, m);
+            // The path without its extension: for example, "C:\tiles\a.dat" gives the index path
+            // "C:\tiles\a.idx".
+            String pathWithoutExtension = Path.ChangeExtension(_path, null);
+            // _path needs a backslash; with none, lastBackslash is -1 and Substring throws.
+            int lastBackslash = _path.LastIndexOf("\\");
+            String folder = _path.Substring(0, lastBackslash);
             // Both files are opened before any validation; a missing .idx leaves idx null. The open
             // streams are handed to the layer, and closed here when no layer is made.
             dat = File.OpenRead(_path);
-            String idxPath = _p[0] + ".idx";
+            String idxPath = pathWithoutExtension + ".idx";
             idx = File.Exists(idxPath) ? File.OpenRead(idxPath) : null;
             if (idx != null && datCore.isOk(dat))
             {
@@ -136,15 +136,15 @@ namespace MelviRel.Tile
                 // fails the level check below.
                 int level = 23;
                 int drawingLevel=0;
-                BruTile.Extent _ex = datCore.GetDatExtent(dat, 900913);
+                BruTile.Extent datExtent = datCore.GetDatExtent(dat, 900913);
                 // getDatInfo fills level, drawingLevel and offset through ref.
-                List<int> o = datCore.getDatInfo(dat, ref level, ref drawingLevel, _ex, idx, 900913, ref offset);
+                List<int> tileRange = datCore.getDatInfo(dat, ref level, ref drawingLevel, datExtent, idx, 900913, ref offset);
 
                 EnumBruTileLayer tileType = datCore.GetDatType(dat);
                 if (tileType == EnumBruTileLayer.ErrorMapType)
                 {
-                    String _m = datCore.GetDownerName();
-                    System.Windows.Forms.MessageBox.Show("暂时不支持导入" + _m + "下载的文件！");
+                    String downloaderName = datCore.GetDownerName();
+                    System.Windows.Forms.MessageBox.Show("暂时不支持导入" + downloaderName + "下载的文件！");
 
                 } 
                 else if (level < 1 || level > 22 || drawingLevel > 22 || drawingLevel < 1)
@@ -168,12 +168,12 @@ namespace MelviRel.Tile
                         { }
                     }
 
-                    BruTile.Extent _ex1 = datCore.GetDatExtent(dat, 900913);
+                    BruTile.Extent extent = datCore.GetDatExtent(dat, 900913);
                     EnvelopeClass env = new EnvelopeClass();
-                    env.XMin = _ex1.MinX;
-                    env.YMin = _ex1.MinY;
-                    env.XMax = _ex1.MaxX;
-                    env.YMax = _ex1.MaxY;
+                    env.XMin = extent.MinX;
+                    env.YMin = extent.MinY;
+                    env.XMax = extent.MaxX;
+                    env.YMax = extent.MaxY;
 
                     // Only when offset is 201 or more is the extent rescaled around its centre by
                     // the level difference.
@@ -190,30 +190,30 @@ namespace MelviRel.Tile
                             factor = Math.Pow(2, viewLevel - level);
                         if (viewLevel < level)
                             factor = 1 / Math.Pow(2, level - viewLevel);
-                        double halfWidth = _ex1.Width * factor / 2;
-                        double halfHeight = _ex1.Height * factor / 2;
-                        env.XMin = _ex1.CenterX - halfWidth;
-                        env.YMin = _ex1.CenterY - halfHeight;
-                        env.XMax = _ex1.CenterX + halfWidth;
-                        env.YMax = _ex1.CenterY + halfHeight;
+                        double halfWidth = extent.Width * factor / 2;
+                        double halfHeight = extent.Height * factor / 2;
+                        env.XMin = extent.CenterX - halfWidth;
+                        env.YMin = extent.CenterY - halfHeight;
+                        env.XMax = extent.CenterX + halfWidth;
+                        env.YMax = extent.CenterY + halfHeight;
                         SpatialReferences spatialReferences = new SpatialReferences();
                         env.SpatialReference = spatialReferences.GetSpatialReference(schema.Srs);
                     }
 
-                    ztile = new AoTileLayer(view, tileType, dat, (Stream)idx, env, o, level, _path, (String)idxPath, offset);
+                    ztile = new AoTileLayer(view, tileType, dat, idx, env, tileRange, level, _path, idxPath, offset);
 
                     String _nameOfDat="";
                     try
                     {
                         // "C:\tiles\a" yields "a". An exception or an empty result falls back to
                         // the default name below.
-                        int startIndex = _p[0].LastIndexOf("\\");
-                        int endIndex = _p[0].Length;
-                        _nameOfDat = _p[0].Substring(startIndex+1,endIndex-startIndex-1);
+                        int startIndex = pathWithoutExtension.LastIndexOf("\\");
+                        int endIndex = pathWithoutExtension.Length;
+                        _nameOfDat = pathWithoutExtension.Substring(startIndex+1,endIndex-startIndex-1);
                     }
-                    catch(Exception xcv)
+                    catch(Exception ex)
                     {
-                        System.Console.Write(xcv.ToString());
+                        System.Console.Write(ex.ToString());
                     }
                    
                     if (_nameOfDat == "")
