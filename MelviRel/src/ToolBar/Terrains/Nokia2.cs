@@ -92,9 +92,9 @@ namespace MelviRel.ToolBar.Terrains
                 IMxDocument mxDoc = (IMxDocument)m_application.Document;
                 IMap map = mxDoc.FocusMap;
 
-                DatCore tool = new DatCore();
-                bool one = tool.IsLoad(map, "诺基亚地表地形图[英文]");
-                if (one)
+                DatCore datCore = new DatCore();
+                bool bIsLoad = datCore.IsLoad(map, "诺基亚地表地形图[英文]");
+                if (bIsLoad)
                 {
                     System.Windows.Forms.MessageBox.Show("此图层已加载。", "提示", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 }

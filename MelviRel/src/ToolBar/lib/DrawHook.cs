@@ -34,7 +34,7 @@ namespace MelviRel.ToolBar.lib
                 av = pmxdoc.FocusMap as IActiveView;
             }
             // When application is null, av is null, and this line throws.
-            IEnvelope ieve = av.ExtentStack[av.ExtentStack.Count - 1];
+            IEnvelope lastExtent = av.ExtentStack[av.ExtentStack.Count - 1];
 
             DatCore pcore = new DatCore();
             if (pcore.isDat((int)layer.EnumBruTileLayer))
@@ -93,13 +93,13 @@ namespace MelviRel.ToolBar.lib
             }
 
             // Stop when the view does not overlap the last extent on the stack.
-            if (av.Extent.XMin > ieve.XMax || av.Extent.XMax < ieve.XMin || av.Extent.YMin > ieve.YMax || av.Extent.YMax < ieve.YMin)
+            if (av.Extent.XMin > lastExtent.XMax || av.Extent.XMax < lastExtent.XMin || av.Extent.YMin > lastExtent.YMax || av.Extent.YMax < lastExtent.YMin)
             {
                 return;
             }
-            IScreenDisplay iscd = av.ScreenDisplay;
-            tagRECT drawRECT = iscd.DisplayTransformation.DeviceFrame;
-            Bitmap bitmap = Util.CaptureWindow(new IntPtr(iscd.hWnd), drawRECT);
+            IScreenDisplay screenDisplay = av.ScreenDisplay;
+            tagRECT drawRECT = screenDisplay.DisplayTransformation.DeviceFrame;
+            Bitmap bitmap = Util.CaptureWindow(new IntPtr(screenDisplay.hWnd), drawRECT);
             if (bitmap != null)
             {
                 Graphics graphics = Graphics.FromHdc(new IntPtr(display.hDC));
