@@ -129,7 +129,7 @@ namespace MelviRel.ToolBar.Label
                 env.Width = 10731521.4630429;
                 env.Height = 7228431.12352893;
 
-                BruTileLayer bl = new BruTileLayer(m_application, EnumBruTileLayer.SosoLabel, (IEnvelope)env);
+                BruTileLayer bl = new BruTileLayer(m_application, EnumBruTileLayer.SosoLabel, env);
                 // Must equal the name passed to IsLoad above.
                 bl.Name = "SOSO地名标签";
                 bl.Visible = true;

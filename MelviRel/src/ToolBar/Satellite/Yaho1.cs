@@ -100,7 +100,7 @@ namespace MelviRel.ToolBar.Satellite
                 IMap pMap = pMxDoc.FocusMap;
                 //判断是否已加载
                 DatCore pcore = new DatCore();
-                // This name must match the one set at line 431, or the duplicate check never finds
+                // This name must match the one set below, or the duplicate check never finds
                 // the layer.
                 bool bIsLoad = pcore.IsLoad(pMap, "雅虎卫星地图[中文]");
                 if (bIsLoad)

@@ -94,7 +94,7 @@ namespace MelviRel.ToolBar.Terrains
                 IMap pMap = pMxDoc.FocusMap;
                 //判断是否已加载
                 DatCore pcore = new DatCore();
-                // This name must match the one given at line 213, or the duplicate check never
+                // This name must match the one given below, or the duplicate check never
                 // finds the layer. It is not the command caption.
                 bool bIsLoad = pcore.IsLoad(pMap, "谷歌地表地形图[中文]");
                 if (bIsLoad)
