@@ -1,5 +1,5 @@
 using MelviRel.ToolBar.lib;
-using BruTile.Predefined;
+using BruTile.PreDefined;
 using BruTile.Web;
 using BrutileArcGIS;
 

@@ -8,7 +8,7 @@ using ESRI.ArcGIS.ADF.BaseClasses;
 using System.Windows.Forms;
 using ESRI.ArcGIS.DataSourcesRaster;
 using ESRI.ArcGIS.Geodatabase;
-using ESRI.ArcGIS.System;
+using ESRI.ArcGIS.esriSystem;
 using ESRI.ArcGIS.Framework;
 using ESRI.ArcGIS.ArcMapUI;
 using ESRI.ArcGIS.Display;
