@@ -31,7 +31,7 @@ namespace MelviRel
         public const string Downloader = "VelberixGisTile";
         public const double HalfWorld = 20037508.342789244;
 
-        private string downerName = "";
+        private string downloaderName = "";
 
         /// <summary>Whether the map holds a layer of this name.</summary>
         public bool IsLoad(IMap map, string name)
@@ -93,17 +93,17 @@ namespace MelviRel
         public EnumBruTileLayer GetDatType(Stream dat)
         {
             BinaryReader reader = Header(dat, 8);
-            downerName = Encoding.UTF8.GetString(reader.ReadBytes(32)).TrimEnd('\0');
+            downloaderName = Encoding.UTF8.GetString(reader.ReadBytes(32)).TrimEnd('\0');
             int type = reader.ReadInt32();
-            if (downerName != Downloader || !isDat(type))
+            if (downloaderName != Downloader || !isDat(type))
                 return EnumBruTileLayer.ErrorMapType;
             return (EnumBruTileLayer)type;
         }
 
         /// <summary>The downloader named by the file GetDatType last read.</summary>
-        public string GetDownerName()
+        public string GetDownloaderName()
         {
-            return downerName;
+            return downloaderName;
         }
 
         private static BinaryReader Header(Stream dat, int position)

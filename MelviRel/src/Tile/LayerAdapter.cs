@@ -143,7 +143,7 @@ namespace MelviRel.Tile
                 EnumBruTileLayer tileType = datCore.GetDatType(dat);
                 if (tileType == EnumBruTileLayer.ErrorMapType)
                 {
-                    String downloaderName = datCore.GetDownerName();
+                    String downloaderName = datCore.GetDownloaderName();
                     System.Windows.Forms.MessageBox.Show("暂时不支持导入" + downloaderName + "下载的文件！");
 
                 } 
